@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -26,14 +27,13 @@ public class Story : MonoBehaviour {
 		// Copy the story template.
 		string story = storyTemplate;
 
-		// Find all EntryFields, and replace each field name with its value
-		foreach (EntryField entryField in FindObjectsOfType<EntryField>()) {
+		// Find all EntryFields, and replace each field name with its value, longest names first
+		foreach (EntryField entryField in FindObjectsOfType<EntryField>().OrderByDescending(f => f.fieldName?.Length)) {
 			string field = entryField.fieldName;
 			// Get the text from the EntryField.
 			string text = entryField.GetValue();
-			// Replacement is literal and in search order; a key like "#NAME" also matches inside
-			// "#NAME2", so shorter keys can eat longer ones. An empty fieldName would replace
-			// every "#".
+			// Replacement is literal; longer keys go first, so "#NAME" can't eat "#NAME2". An empty
+			// fieldName would replace every "#".
 			story = story.Replace("#" + field, text);
 		}
 

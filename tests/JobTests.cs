@@ -128,4 +128,8 @@ public class JobTests {
 		Assert.Equal("Ann found a key.", Fill("#NAME found #THING.", "NAME", "Ann", "THING", "a key"));
 	}
 
+	[Fact]
+	public void AShorterKeyDoesNotReplaceInsideALongerOne() {
+		Assert.Equal("Ann met Bo.", Fill("#NAME met #NAME2.", "NAME", "Ann", "NAME2", "Bo"));
+	}
 }
